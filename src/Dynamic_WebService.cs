@@ -14,7 +14,7 @@ namespace EnterpriseServerBase.WebService.DynamicWebCalling_495631890 {
     [WebServiceBindingAttribute(Name="WebServiceSoap", Namespace="http://tempuri.org/")]
     public class WebService : SoapHttpClientProtocol {
         public WebService() {
-	this.Url = "http://service.example:88/WebService.asmx";
+            this.Url = "http://service.example:88/WebService.asmx";
         }
 
         [SoapDocumentMethodAttribute("http://tempuri.org/Login", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
